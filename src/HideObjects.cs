@@ -3,6 +3,9 @@ using UnityEngine;
 
 public partial class HideObjects : MonoBehaviour
 {
+    public Transform PlayerMinifig;
+    public int OccluderMask;
+    List<Renderer> _LastRenderers;
     public int layerToAdd = 10; // Change the layer number as per your requirement
     void Start()
     {
