@@ -37,8 +37,7 @@ public partial class HideObjects : MonoBehaviour
                 // Skips colliders on the player itself or on any object whose root is the player.
                 if (hit.collider.gameObject.transform != PlayerMinifig && hit.collider.transform.root != PlayerMinifig)
                 {
-                    Renderer[] rs = hit.collider.GetComponentsInChildren<Renderer>();
-                    foreach (Renderer r in rs)
+                    foreach (Renderer r in hit.collider.GetComponentsInChildren<Renderer>())
                     {
                         r.enabled = false;
                         // Recorded so the next frame can turn this renderer back on.
