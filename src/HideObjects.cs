@@ -29,13 +29,13 @@ public partial class HideObjects : MonoBehaviour
         }
         // Ray length equals the camera-to-player distance, so objects behind the player are never
         // hit.
-        RaycastHit[] hits = Physics.RaycastAll(transform.position, PlayerMinifig.transform.position - transform.position, Vector3.Distance(PlayerMinifig.transform.position, transform.position), OccluderMask);
+        RaycastHit[] hits = Physics.RaycastAll(transform.position, PlayerMinifig.position - transform.position, Vector3.Distance(PlayerMinifig.position, transform.position), OccluderMask);
         if (hits.Length > 0)
         {
             foreach (RaycastHit hit in hits)
             {
                 // Skips colliders on the player itself or on any object whose root is the player.
-                if (hit.collider.gameObject.transform != PlayerMinifig && hit.collider.transform.root != PlayerMinifig)
+                if (hit.collider.transform != PlayerMinifig && hit.collider.transform.root != PlayerMinifig)
                 {
                     foreach (Renderer r in hit.collider.GetComponentsInChildren<Renderer>())
                     {
